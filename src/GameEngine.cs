@@ -485,9 +485,12 @@ public class GameEngine : MonoBehaviour {
 		if (areaName != lastArea) {
 			GameMusic.Stop ();
 			GameMusic.Play ();
-			// LoseSanity(1) always removes exactly 1. It runs after SetStats, so a drop to 0 here
-			// is not shown as a loss until the next SetStats.
+			// LoseSanity(1) always removes exactly 1. It runs after SetStats, so the stats are set
+			// again to show a drop to 0 as a loss; the main menu has no stats yet.
 			LoseSanity (1);
+			if (areaName != "MainMenu") {
+				SetStats ();
+			}
 		}
 		lastArea = areaName;
 	}
@@ -591,15 +594,19 @@ public class GameEngine : MonoBehaviour {
 			TimeMinutes -= 60;
 			TimeHours++;
 		}
-		// Hours are never wrapped, so late play shows values such as "13:05 PM".
-		string ToD = TimeHours.ToString("00") + ":" + TimeMinutes.ToString("00") + " PM";
+		// Hours count on from noon, so 12 shows as "12:00 AM", 13 as "01:00 AM" and 24 as noon.
+		string ToD = ((TimeHours + 11) % 12 + 1).ToString("00") + ":" + TimeMinutes.ToString("00");
+		if (TimeHours / 12 % 2 == 1) {
+			ToD += " AM";
+		} else {
+			ToD += " PM";
+		}
 		return ToD;
 	}
 
 	public void OptionPressed (GameObject buttonPressed){
 		// The button's label text is the action key. Choice matches on these exact strings, so a
-		// label and its case must stay identical; "Run!" at the hospital does not match the "Run"
-		// case.
+		// label and its case must stay identical.
 		Choice (AreaLoaded, buttonPressed.GetComponentInChildren<Text> ().text);
 	}
 
@@ -745,7 +752,7 @@ public class GameEngine : MonoBehaviour {
 					case "Keep Calm":
 						// Keep Calm tests sanity against 15, so it needs sanity of at least 7 to
 						// be possible (roll up to sanity+9 must exceed 15).
-						if (Check (iSanity, 15)) {
+						if (option == "Keep Calm" && Check (iSanity, 15)) {
 							description.text = "You slow your pace and try to keep calm.  You keep your mind at ease by counting the room numbers - 21,22,23,66,25";
 							// currItem only reaches 3 after three pickups, so on fewer this leaves
 							// the previous update text in place.
@@ -757,7 +764,7 @@ public class GameEngine : MonoBehaviour {
 							SetOptions ("THE END", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
 							SetStats ();
 						} else {
-							// A failed attempt costs 3 sanity in total: 1 here and 2 below.
+							// A failed attempt or a Run costs 3 sanity in total: 1 here and 2 below.
 							iSanity--;
 							description.text = "You run as fast as you can through the halls, always ending up back where you started.";
 							update.text = "You quickly realize that if you don't calm down you'll die in these halls.";
@@ -768,7 +775,7 @@ public class GameEngine : MonoBehaviour {
 						}
 						break;
 					case "Run":
-						break;
+						goto case "Keep Calm";
 				}
 				break;
 			case "Police":
@@ -983,8 +990,8 @@ public class GameEngine : MonoBehaviour {
 		int number_third = Random.Range (1,9);
 		string[] streets = new string[]{ "Baker Street", "Elm Street", "Craven Street", "Fleet Street", "Main Street" };
 		killerhome_number = number_first.ToString () + number_second.ToString () + number_third.ToString ();
-		// Range(0,4) gives indexes 0..3, so "Main Street" is never picked as the killer's street.
-		killerhome_street = streets [Random.Range (0, 4)];
+		// Range(0,5) gives indexes 0..4, so any of the five streets can be the killer's street.
+		killerhome_street = streets [Random.Range (0, 5)];
 	}
 
 	public bool Check(int Power, int difficulty){
@@ -1064,13 +1071,12 @@ public class GameEngine : MonoBehaviour {
 				}
 				break;
 			case "Hospital":
-				// Entry needs "Hospital ID" anywhere in the inventory text; the "Run!" label set
-				// here does not match the "Run" case in Choice.
+				// Entry needs "Hospital ID" anywhere in the inventory text.
 				if (sInventory.text.Contains ("Hospital ID")) {
 					description.text = "You hold the ID CARD up to a still functional security system and the doors slide slowly open with a loud, stuttering pneumatic hiss.  Inside, the floors walls and ceiling are covered in spatters of blood.  Signs of struggle and loose syringes and broken medicine bottls lie on the floors.";
 					update.text = "  As you make your way down the halls, you think you hear a low moan and become nervous.  You take a hall and then another and seem to enter rooms you know you just left.";
 					warning.text = string.Empty;
-					SetOptions ("Keep Calm", "Run!", string.Empty, string.Empty, string.Empty, string.Empty);
+					SetOptions ("Keep Calm", "Run", string.Empty, string.Empty, string.Empty, string.Empty);
 				} else {
 					description.text = "You make your way up to the security door and realize it is still in functioning order.";
 					update.text = "With no large implements or way to bypass it seems that you are unable to enter for now.";

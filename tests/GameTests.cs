@@ -164,7 +164,7 @@ public class GameTests {
 	public void DeathScreens (){
 		UnityEngine.Random.InitState (2);
 		GameEngine game = Launch ();
-		Press (game, "Start", "City Center", "The Road", "City Center", "The Road", "City Center", "The Road", "City Center");
+		Press (game, "Start", "City Center", "The Road", "City Center", "The Road", "City Center", "The Road");
 		Assert.Equal ("Driven Mad", game.title.text);
 		Assert.Empty (Labels (game));
 		Assert.Equal ("track_death", game.GameMusic.clip.name);
