@@ -478,19 +478,19 @@ public class GameEngine : MonoBehaviour {
 					warning.text += "\nYou are safe...for now...";	
 				}
 			}
-			SetStats();
 		}
 		// The music is restarted and 1 sanity is taken only when the area changes. Repeated
 		// ZombieFight rounds and reloads through "Leave" keep the track running and cost nothing.
 		if (areaName != lastArea) {
 			GameMusic.Stop ();
 			GameMusic.Play ();
-			// LoseSanity(1) always removes exactly 1. It runs after SetStats, so the stats are set
-			// again to show a drop to 0 as a loss; the main menu has no stats yet.
+			// LoseSanity(1) always removes exactly 1.
 			LoseSanity (1);
-			if (areaName != "MainMenu") {
-				SetStats ();
-			}
+		}
+		// Stats are set last, so a drop to 0 from the area change shows as a loss; the main menu
+		// has no stats yet.
+		if (areaName != "MainMenu") {
+			SetStats();
 		}
 		lastArea = areaName;
 	}
