@@ -344,19 +344,18 @@ public class GameEngine : MonoBehaviour {
 				int heroAttack = Random.Range (1, 2);
 				switch (heroAttack) {
 					case 1:
-						// This value is the hero's roll despite its name: sanity is used for "Use
-						// Wits" and health for every other move. The hero's attack lands when it
-						// is at least heroWits_1 (5..14), so the hero misses only when heroWits_1
-						// is strictly greater.
-						int zombieWits_1 = 0;
+						// The hero's roll uses sanity for "Use Wits" and health for every other
+						// move. The hero's attack lands when it is at least zombieWits_1 (5..14),
+						// so the hero misses only when zombieWits_1 is strictly greater.
+						int heroWits_1 = 0;
 						if (attackMove == "Use Wits") {
-							zombieWits_1 = Random.Range (iSanity + 1, iSanity + 10);
+							heroWits_1 = Random.Range (iSanity + 1, iSanity + 10);
 						} else {
-							zombieWits_1 = Random.Range (iHealth + 1, iHealth + 10);
+							heroWits_1 = Random.Range (iHealth + 1, iHealth + 10);
 						}
-						int heroWits_1 = Random.Range (5, 15);
+						int zombieWits_1 = Random.Range (5, 15);
 
-						if (heroWits_1 > zombieWits_1) {
+						if (zombieWits_1 > heroWits_1) {
 							// attackMove is empty on the round that opens a fight, so none of
 							// these cases match and no hero attack text is added that round.
 							switch (attackMove) {
