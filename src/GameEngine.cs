@@ -412,12 +412,11 @@ public class GameEngine : MonoBehaviour {
 				// needs three hits.
 				if (iZombieHealth <= 0) {
 					warning.text = "The Zombie falls to the ground a lifeless husk.";
-					// These names are swapped: addHealth is added to sanity and addSanity to
-					// health. Each adds 1 or 2.
-					int addHealth = Random.Range (1, 3);
-					iSanity += addHealth;
+					// Each adds 1 or 2.
 					int addSanity = Random.Range (1, 3);
-					iHealth += addSanity;
+					iSanity += addSanity;
+					int addHealth = Random.Range (1, 3);
+					iHealth += addHealth;
 				} else if (iZombieHealth > 0 && iZombieHealth < 3) {
 					warning.text = "You've hurt the Zombie, but it shows no signs of relenting.";
 				}
