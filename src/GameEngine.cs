@@ -582,11 +582,11 @@ public class GameEngine : MonoBehaviour {
 		}
 	}
 
-	public string GetTime(int variable){
-		// Range(1, variable) excludes the bound, so GetTime(0) and GetTime(1) both add 1 minute,
+	public string GetTime(int maxMinutes){
+		// Range(1, maxMinutes) excludes the bound, so GetTime(0) and GetTime(1) both add 1 minute,
 		// because Unity returns the minimum when the range is empty or inverted. A step of at most
 		// 14 minutes means one subtraction of 60 is enough to keep minutes below 60.
-		int random_minutes = Random.Range (1, variable);
+		int random_minutes = Random.Range (1, maxMinutes);
 		TimeMinutes += random_minutes;
 		if (TimeMinutes >= 60) {
 			TimeMinutes -= 60;
